@@ -1,4 +1,3 @@
-using Maniac;
 using UnityEngine;
 
 public class MainButton : MonoBehaviour

@@ -1,0 +1,6 @@
+// Stand-in for NGUI's UISprite: a picture on screen, here blank.
+using UnityEngine;
+
+public class UISprite : MonoBehaviour
+{
+}

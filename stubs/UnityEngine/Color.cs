@@ -1,0 +1,34 @@
+// Stand-in for the Unity engine's Color.
+namespace UnityEngine
+{
+	public struct Color
+	{
+		public float r;
+		public float g;
+		public float b;
+		public float a;
+
+		public Color(float r, float g, float b, float a = 1)
+		{
+			this.r = r;
+			this.g = g;
+			this.b = b;
+			this.a = a;
+		}
+
+		public static Color red
+		{
+			get { return new Color(1, 0, 0); }
+		}
+
+		public static Color blue
+		{
+			get { return new Color(0, 0, 1); }
+		}
+
+		public static Color white
+		{
+			get { return new Color(1, 1, 1); }
+		}
+	}
+}

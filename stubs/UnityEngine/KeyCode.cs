@@ -1,0 +1,8 @@
+// Stand-in for the Unity engine's KeyCode: the keys the scripts read.
+namespace UnityEngine
+{
+	public enum KeyCode
+	{
+		Escape
+	}
+}
