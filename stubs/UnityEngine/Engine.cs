@@ -83,6 +83,7 @@ namespace UnityEngine
 					Remove(go);
 			}
 			touching.Clear();
+			pendingScene = null;
 			building = true;
 			builder();
 			building = false;

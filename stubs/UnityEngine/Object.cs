@@ -7,7 +7,13 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		public string name;
+		string objectName;
+
+		public virtual string name
+		{
+			get { return objectName; }
+			set { objectName = value; }
+		}
 		internal bool destroyed;
 
 		public static bool operator ==(Object a, Object b)
