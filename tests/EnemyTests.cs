@@ -35,21 +35,32 @@ public class EnemyTests
 	[Theory]
 	[InlineData(true)]
 	[InlineData(false)]
-	public void WalkerTurnsAtALedgeOrABrick(bool ledge)
+	public void WalkerTurnsAtLedgesOrBricksOnEitherSide(bool ledge)
 	{
 		EnemyController enemy = Enemy(TypeEnemy.Enemy1);
 		if (ledge)
 		{
 			enemy.enemyCanDoiHuong = true;
-			Object.FindObjectOfType<BoxCollider2D>().transform.position = new Vector3(23.5f, -1); // the ground, now from 3.5 on
+			BoxCollider2D ground = Object.FindObjectOfType<BoxCollider2D>();
+			ground.transform.position = new Vector3(5, -1);
+			ground.size = new Vector2(4, 1); // from 3 to 7
 		}
 		else
-			Scenes.Box("brick", 3.5f, -0.25f, 1, 1, Scenes.BrickLayer);
-		Engine.Run(2.5f);
+		{
+			Scenes.Box("brick", 2.5f, -0.25f, 1, 1, Scenes.BrickLayer);
+			Scenes.Box("brick", 7.5f, -0.25f, 1, 1, Scenes.BrickLayer);
+		}
+		int turns = 0;
+		for (int i = 0; i < 480; i++)
+		{
+			float speed = enemy.normalizedHorizontalSpeed;
+			Engine.Step();
+			if (speed != enemy.normalizedHorizontalSpeed)
+				turns++;
+		}
 
-		Assert.True(enemy.normalizedHorizontalSpeed > 0);
-		Assert.Equal(-1, enemy.transform.localScale.x);
-		Assert.InRange(enemy.transform.position.x, 3.6f, 6f);
+		Assert.Equal(2, turns);
+		Assert.InRange(enemy.transform.position.x, 3, 7);
 		Assert.Equal(-0.25f, enemy.transform.position.y, 3);
 	}
 

@@ -1,17 +1,11 @@
 // Stand-in for the Unity engine's Collider2D: an axis-aligned area around its object.
 namespace UnityEngine
 {
-	public class Collider2D : Behaviour
+	public abstract class Collider2D : Behaviour
 	{
-		internal virtual Vector2 Min
-		{
-			get { return transform.position; }
-		}
+		internal abstract Vector2 Min { get; }
 
-		internal virtual Vector2 Max
-		{
-			get { return transform.position; }
-		}
+		internal abstract Vector2 Max { get; }
 
 		internal bool Overlaps(Collider2D other)
 		{

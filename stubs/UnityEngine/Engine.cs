@@ -30,7 +30,6 @@ namespace UnityEngine
 			foreach (Transform child in go.transform.children)
 				Prefab(child.gameObject);
 			live.Remove(go);
-			go.keepOnLoad = true;
 			return go;
 		}
 
@@ -115,20 +114,14 @@ namespace UnityEngine
 				}
 			});
 			Each(b => b.Call("Update"));
-			foreach (GameObject go in Live())
+			Each(b =>
 			{
-				foreach (Component component in go.components.ToArray())
+				foreach (Coroutine coroutine in b.coroutines.ToArray())
 				{
-					MonoBehaviour behaviour = component as MonoBehaviour;
-					if (behaviour == null || !go.activeInHierarchy)
-						continue;
-					foreach (Coroutine coroutine in behaviour.coroutines.ToArray())
-					{
-						if (behaviour.coroutines.Contains(coroutine) && coroutine.Ready && !coroutine.Advance())
-							behaviour.coroutines.Remove(coroutine);
-					}
+					if (b.coroutines.Contains(coroutine) && coroutine.Ready && !coroutine.Advance())
+						b.coroutines.Remove(coroutine);
 				}
-			}
+			});
 			if (pendingScene != null)
 			{
 				Action builder = scenes[pendingScene];

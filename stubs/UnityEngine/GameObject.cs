@@ -10,7 +10,7 @@ namespace UnityEngine
 		public Transform transform;
 		internal List<Component> components = new List<Component>();
 		internal bool keepOnLoad;
-		internal bool activeSelfValue = true;
+		bool activeSelfValue = true;
 
 		public GameObject(string name = "GameObject")
 		{
