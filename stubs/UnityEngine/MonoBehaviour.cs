@@ -29,7 +29,7 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
-			return Start(new Coroutine(routine, null));
+			return Begin(new Coroutine(routine, null));
 		}
 
 		public Coroutine StartCoroutine(string methodName)
@@ -40,10 +40,10 @@ namespace UnityEngine
 				Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
 				return null;
 			}
-			return Start(new Coroutine((IEnumerator)method.Invoke(this, null), methodName));
+			return Begin(new Coroutine((IEnumerator)method.Invoke(this, null), methodName));
 		}
 
-		Coroutine Start(Coroutine coroutine)
+		Coroutine Begin(Coroutine coroutine)
 		{
 			if (coroutine.Advance())
 				coroutines.Add(coroutine);
