@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -17,11 +18,19 @@ public static class Program
 		Engine.Run(3);
 		MainScene main = MainScene.Instance;
 		System.Console.WriteLine("score " + main.textScore.text + ", coins " + main.textCoin.text + ", lives " + main.textLife.text + ", loading " + Object.FindObjectOfType<popupLoading>().lLoading.text);
+		foreach (int layout in ActiveLayouts(main))
+			System.Console.WriteLine("level layout " + layout + " active");
+		System.Console.WriteLine("enemy at " + enemy.transform.position + " after 3 s");
+	}
+
+	public static List<int> ActiveLayouts(MainScene main)
+	{
+		List<int> active = new List<int>();
 		for (int i = 1; i <= 11; i++)
 		{
 			if (((GameObject)typeof(MainScene).GetField("level" + i).GetValue(main)).activeSelf)
-				System.Console.WriteLine("level layout " + i + " active");
+				active.Add(i);
 		}
-		System.Console.WriteLine("enemy at " + enemy.transform.position + " after 3 s");
+		return active;
 	}
 }

@@ -1,21 +1,9 @@
-using System.Collections.Generic;
 using GoogleMobileAds.Api;
 using UnityEngine;
 using Xunit;
 
 public class LevelTests
 {
-	static List<int> ActiveLayouts(MainScene main)
-	{
-		List<int> active = new List<int>();
-		for (int i = 1; i <= 11; i++)
-		{
-			if (((GameObject)typeof(MainScene).GetField("level" + i).GetValue(main)).activeSelf)
-				active.Add(i);
-		}
-		return active;
-	}
-
 	[Fact]
 	public void LevelStartShowsItsLayoutAndWritesTheLabels()
 	{
@@ -29,7 +17,7 @@ public class LevelTests
 		MainScene main = Play.Load();
 		Engine.Step();
 
-		Assert.Equal(new[] { 3 }, ActiveLayouts(main));
+		Assert.Equal(new[] { 3 }, Program.ActiveLayouts(main));
 		Assert.True(main.btn_PlayerShoot.gameObject.activeSelf);
 		Assert.Equal(Play.Decode("PhA=") + 3, main.textLife.text);
 		Assert.Equal(Play.Decode("dgB0") + 250, main.textScore.text);
@@ -54,7 +42,7 @@ public class LevelTests
 		MainScene main = Play.Load();
 		Engine.Step();
 
-		Assert.Equal(new[] { layout }, ActiveLayouts(main));
+		Assert.Equal(new[] { layout }, Program.ActiveLayouts(main));
 		Assert.False(main.btn_PlayerShoot.gameObject.activeSelf);
 	}
 

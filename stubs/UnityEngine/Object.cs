@@ -14,6 +14,7 @@ namespace UnityEngine
 			get { return objectName; }
 			set { objectName = value; }
 		}
+
 		internal bool destroyed;
 
 		public static bool operator ==(Object a, Object b)
