@@ -244,6 +244,8 @@ public class EnemyController : MonoBehaviour
 		else if (typeEnemy == TypeEnemy.Enemy2)
 		{
 			MainScene.Instance.InstanceTextScore(200, this.transformCache.position);
+			// A kicked shell's pending tag reset would mark it alive again after the controller is gone.
+			StopCoroutine(EncryptManager.getInstance().decode("BVglNFIGElEjH1sGK0l2") );
 		}
 		else if (typeEnemy == TypeEnemy.Enemy3) 
 		{
@@ -254,6 +256,12 @@ public class EnemyController : MonoBehaviour
 		{
 			MainScene.Instance.InstanceTextScore(300, this.transformCache.position);
 			_animator.Play(EncryptManager.getInstance().decode("A14hN0xXGXQtPw==") );
+			// The movement and shoot coroutines stop, as in Enemy4Die.
+			StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGX0rLFA2Ng==") );
+			StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGX0rLFAnKUcq") );
+			StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGWMwO0cXFVgrNUE=") );
+			StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGWMsNVoX") );
+			StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGXEqM1gCMlkrNHMPPw==") );
 		}
 		// tat khi tieu diet enemy bay
 		_controller.platformMask = int.MinValue;
@@ -431,10 +439,13 @@ public class EnemyController : MonoBehaviour
 	{
 		this.boxCollider2dIns.enabled = false;
 		this.edgeColliderIns.enabled = false;
-		// Both movement coroutines are stopped, since either one may be running when the enemy
-		// dies.
+		// The movement coroutines, the shoot loop and a shot or animation it has started are all
+		// stopped, since any of them may be running when the enemy dies.
 		StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGX0rLFA2Ng==") );
 		StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGX0rLFAnKUcq") );
+		StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGWMwO0cXFVgrNUE=") );
+		StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGWMsNVoX") );
+		StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGXEqM1gCMlkrNHMPPw==") );
 		this.transformCache.GetChild(0).gameObject.SetActive(false);
 		enemyDie = true;
 		PriraDor.SoundManager.EnemyFly_Die();

@@ -140,13 +140,14 @@ public class MainScene : MonoBehaviour
 	private int levelShow;
 	private void Update()
 	{
-		// GetKey repeats every frame while held; the isStopClick check avoids pausing before play
-		// or after time runs out.
+		// GetKey repeats every frame while held; the isStopClick check avoids pausing before play,
+		// after time runs out or while already paused.
 		if (Input.GetKey(KeyCode.Escape) && isStopClick == false)
 		{
 			PriraDor.SoundManager.Pause();
 			popupPause.SetActive(true);
 			moveButton_Parent.SetActive(false);
+			isStopClick = true;
             Time.timeScale = 0;
 		}
 	}
