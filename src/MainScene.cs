@@ -173,13 +173,13 @@ public class MainScene : MonoBehaviour
 
 	public void InstanceTextScore(int numScoreAdd, Vector3 posIns)
 	{
-		Transform text11 = PathologicalGames.PoolManager.Pools[EncryptManager.getInstance ().decode ("Fl8rNkY=")].Spawn (EncryptManager.getInstance ().decode ("ElU8LmYAKUIhGEcKJVs="), Vector3.zero, Quaternion.identity);
+		Transform textScoreIns = PathologicalGames.PoolManager.Pools[EncryptManager.getInstance ().decode ("Fl8rNkY=")].Spawn (EncryptManager.getInstance ().decode ("ElU8LmYAKUIhGEcKJVs="), Vector3.zero, Quaternion.identity);
 		// Pooled text, so position and rise target are reset each time it is spawned.
-		text11.GetComponent<tk2dTextMesh> ().text = EncryptManager.getInstance ().decode ("") + numScoreAdd;
-		Item_Coin_Controller instanceScore = text11.GetComponent<Item_Coin_Controller> ();
+		textScoreIns.GetComponent<tk2dTextMesh> ().text = EncryptManager.getInstance ().decode ("") + numScoreAdd;
+		Item_Coin_Controller instanceScore = textScoreIns.GetComponent<Item_Coin_Controller> ();
 		instanceScore.posY_ScoreTextMax = posIns.y + 1.6f;
 		instanceScore.TextScoreInsStartMove();
-		text11.localPosition = posIns;
+		textScoreIns.localPosition = posIns;
 
 		ChangeScore(numScoreAdd);
 	}
