@@ -256,12 +256,7 @@ public class EnemyController : MonoBehaviour
 		{
 			MainScene.Instance.InstanceTextScore(300, this.transformCache.position);
 			_animator.Play(EncryptManager.getInstance().decode("A14hN0xXGXQtPw==") );
-			// The movement and shoot coroutines stop, as in Enemy4Die.
-			StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGX0rLFA2Ng==") );
-			StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGX0rLFAnKUcq") );
-			StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGWMwO0cXFVgrNUE=") );
-			StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGWMsNVoX") );
-			StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGXEqM1gCMlkrNHMPPw==") );
+			StopEnemy4Coroutines();
 		}
 		// tat khi tieu diet enemy bay
 		_controller.platformMask = int.MinValue;
@@ -439,19 +434,25 @@ public class EnemyController : MonoBehaviour
 	{
 		this.boxCollider2dIns.enabled = false;
 		this.edgeColliderIns.enabled = false;
-		// The movement coroutines, the shoot loop and a shot or animation it has started are all
-		// stopped, since any of them may be running when the enemy dies.
-		StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGX0rLFA2Ng==") );
-		StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGX0rLFAnKUcq") );
-		StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGWMwO0cXFVgrNUE=") );
-		StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGWMsNVoX") );
-		StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGXEqM1gCMlkrNHMPPw==") );
+		StopEnemy4Coroutines();
 		this.transformCache.GetChild(0).gameObject.SetActive(false);
 		enemyDie = true;
 		PriraDor.SoundManager.EnemyFly_Die();
 		MainScene.Instance.InstanceTextScore(300, this.transformCache.position);
 		_animator.Play(EncryptManager.getInstance().decode("A14hN0xXGXQtPw==") );
 		StartCoroutine(EncryptManager.getInstance().decode("A14hN0wwMlE2LnEGNUQ2NUw=") );
+	}
+	/// <summary>
+	/// The movement coroutines, the shoot loop and a shot or animation it has started are all
+	/// stopped, since any of them may be running when the enemy dies.
+	/// </summary>
+	void StopEnemy4Coroutines()
+	{
+		StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGX0rLFA2Ng==") );
+		StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGX0rLFAnKUcq") );
+		StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGWMwO0cXFVgrNUE=") );
+		StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGWMsNVoX") );
+		StopCoroutine(EncryptManager.getInstance().decode("A14hN0xXGXEqM1gCMlkrNHMPPw==") );
 	}
 	// Enemy4 start shoot mario
 	IEnumerator Enemy4_StartShoot()
